@@ -1,3 +1,6 @@
+using std;
+using static std.locale;
+
 internal partial class Module1 {
 
     internal static unsafe uint InitLocaleId(LocaleId* id) {

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using std;
 
 internal partial class Module1
 {
@@ -1027,7 +1028,7 @@ internal partial class Module1
     uint buffer = (uint)(*(int*)((byte*)connections + 4));
     if (buffer != 0u)
     {
-      delete(buffer);
+      delete((void*)buffer);
     }
     *(int*)((byte*)connections + 4) = 0;
     *(int*)((byte*)connections + 8) = 0;
@@ -1070,8 +1071,8 @@ internal partial class Module1
     if (first != 0u)
     {
       std._Nonscalar_ptr_iterator_tag pointerCategory = default(std._Nonscalar_ptr_iterator_tag);
-      DestroyPackets((Packet*)first, (Packet*)(*(int*)((byte*)list + 8)), (PacketListStorage*)list, pointerCategory);
-      delete(*(int*)((byte*)list + 4));
+      DestroyPackets((Packet*)first, (Packet*)(*(int*)((byte*)list + 8)), (PacketListStorage*)list);
+      delete((void*)*(int*)((byte*)list + 4));
     }
     *(int*)((byte*)list + 4) = 0;
     *(int*)((byte*)list + 8) = 0;
@@ -1114,7 +1115,7 @@ internal partial class Module1
     uint first = (uint)(*(int*)((byte*)buffer + 4));
     if (first != 0u)
     {
-      delete(first);
+      delete((void*)first);
     }
     *(int*)((byte*)buffer + 4) = 0;
     *(int*)((byte*)buffer + 8) = 0;
@@ -1138,7 +1139,7 @@ internal partial class Module1
     uint first = (uint)(*(int*)((byte*)list + 4));
     if (first != 0u)
     {
-      delete(first);
+      delete((void*)first);
     }
     *(int*)((byte*)list + 4) = 0;
     *(int*)((byte*)list + 8) = 0;

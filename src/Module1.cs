@@ -1211,6 +1211,21 @@ internal partial class Module1
 	internal static int bjf;
 
 	[FixedAddressValueType]
+	internal static double LowerBound;
+
+	[FixedAddressValueType]
+	internal static double SavedLowerBound;
+
+	[FixedAddressValueType]
+	internal static int DefaultCellCount;
+
+	[FixedAddressValueType]
+	internal static double UpperBound;
+
+	[FixedAddressValueType]
+	internal static double SavedUpperBound;
+
+	[FixedAddressValueType]
 	internal static double MaxDistance;
 
 	[FixedAddressValueType]

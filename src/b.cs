@@ -1,0 +1,20 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+[NativeCppClass]
+[MiscellaneousBits(64)]
+[DebugInfoInPDB]
+internal struct b
+{
+	[NativeCppClass]
+	[MiscellaneousBits(64)]
+	[DebugInfoInPDB]
+	internal struct Progress
+	{
+		[NativeCppClass]
+		[MiscellaneousBits(64)]
+		[DebugInfoInPDB]
+		internal struct State { }
+	}
+}
