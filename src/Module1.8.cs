@@ -232,18 +232,231 @@ internal partial class Module1
 		}
 		Grid* grid = (Grid*)((byte*)server + 116);
 		Module1.ProcessGridCells(grid, false);
+		PersonVector* players = (PersonVector*)((byte*)server + 36);
+		for (uint i = 0U; i < Module1.GetPersonCount(players); i++)
+		{
+			if (*(int*)((byte*)*Module1.GetPersonAt(players, i) + 64) != 1)
+			{
+				Module1.InsertPersonIntoGrid(grid, *Module1.GetPersonAt(players, i));
+			}
+		}
 		GunObjectList* ground = (GunObjectList*)((byte*)server + 52);
 		for (uint i = 0U; i < Module1.GetGunObjectCount(ground); i++)
 		{
 			Module1.InsertGunIntoGrid(grid, *Module1.GetGunObjectAt(ground, i));
 		}
+		Module1.SendState(server);
 	}
 
 	/// <summary>
-	/// A datagram of an unknown type is ignored.
+	/// Hands a datagram to the handler for its type. An address that has not joined is heard only
+	/// when it joins, a second JOIN from the same address is ignored, and so is an unknown type.
 	/// </summary>
 	internal static unsafe void HandleDatagram(GameServer* server, sockaddr* from, sbyte* buffer, int length)
 	{
+		Connection* connection = Module1.FindConnection(server, from);
+		if (connection == null)
+		{
+			if (buffer[0] == 1)
+			{
+				Module1.Join(server, from, buffer + 1);
+			}
+			return;
+		}
+		Person* person = Module1.FindPerson(server, *(int*)((byte*)connection + 20));
+		if (buffer[0] == 5)
+		{
+			Module1.Leave(server, connection, person);
+		}
+	}
+
+	internal static unsafe Connection* FindConnection(GameServer* server, sockaddr* from)
+	{
+		ConnectionList* connections = (ConnectionList*)((byte*)server + 20);
+		for (uint i = 0U; i < Module1.GetPointerCount(connections); i++)
+		{
+			Connection* connection = *Module1.GetPointerAt(connections, i);
+			if (*(int*)((byte*)connection + 4) == *(int*)from && *(int*)((byte*)connection + 8) == *(int*)((byte*)from + 4))
+			{
+				return connection;
+			}
+		}
+		return null;
+	}
+
+	internal static unsafe Person* FindPerson(GameServer* server, int id)
+	{
+		PersonVector* players = (PersonVector*)((byte*)server + 36);
+		for (uint i = 0U; i < Module1.GetPersonCount(players); i++)
+		{
+			if (**(int**)Module1.GetPersonAt(players, i) == id)
+			{
+				return *Module1.GetPersonAt(players, i);
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Takes an item out of a list of pointers (first at +4, last at +8): the last item moves into
+	/// its place. False when the item is not in the list.
+	/// </summary>
+	internal static unsafe bool RemovePointer(void* list, void* item)
+	{
+		int* last = *(int**)((byte*)list + 8);
+		for (int* at = *(int**)((byte*)list + 4); at != last; at++)
+		{
+			if (*at == (int)item)
+			{
+				*at = last[-1];
+				*(int**)((byte*)list + 8) = last - 1;
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// JOIN: a Connection that answers the sender through the server's socket, a Person with the
+	/// next id, its loadout and a spawn point, and its name in the window. The new player gets
+	/// WELCOME and a PLAYER for every player, itself too; the others get its PLAYER.
+	/// </summary>
+	internal static unsafe void Join(GameServer* server, sockaddr* from, sbyte* name)
+	{
+		byte* at = (byte*)server;
+		Connection* connection = (Connection*)Module1.@new((uint)sizeof(Connection));
+		*(uint*)connection = *(uint*)server;
+		Module1.memcpy((byte*)connection + 4, from, 16U);
+		int id = (*(int*)(at + 164))++;
+		*(int*)((byte*)connection + 20) = id;
+		Module1.PushConnection((ConnectionList*)(at + 20), connection);
+		Person* person = Module1.InitializePerson((Person*)Module1.@new((uint)sizeof(Person)), (GunObjectList*)(at + 52), (BulletList*)(at + 68), (UdpManager*)server, name);
+		*(int*)person = id;
+		Module1.Spawn(server, person);
+		PersonVector* players = (PersonVector*)(at + 36);
+		Module1.PushPerson(players, person);
+		Module1.GetListBoxItems((GcHandleHolder*)(at + 148)).Add(new string((sbyte*)person + 80));
+		sbyte* welcome = stackalloc sbyte[2];
+		welcome[0] = 11;
+		welcome[1] = (sbyte)id;
+		Module1.SocketSendUdp((Socket*)connection, welcome, 2);
+		for (uint i = 0U; i < Module1.GetPersonCount(players); i++)
+		{
+			Module1.SendPlayer(connection, *Module1.GetPersonAt(players, i));
+		}
+		ConnectionList* connections = (ConnectionList*)(at + 20);
+		for (uint i = 0U; i < Module1.GetPointerCount(connections); i++)
+		{
+			if (*Module1.GetPointerAt(connections, i) != connection)
+			{
+				Module1.SendPlayer(*Module1.GetPointerAt(connections, i), person);
+			}
+		}
+	}
+
+	/// <summary>
+	/// PLAYER: the id and the zero-terminated name.
+	/// </summary>
+	internal static unsafe void SendPlayer(Connection* connection, Person* person)
+	{
+		sbyte* message = stackalloc sbyte[34];
+		message[0] = 12;
+		message[1] = (sbyte)*(int*)person;
+		Module1.strncpy(message + 2, (sbyte*)person + 80, 32U);
+		Module1.SocketSendUdp((Socket*)connection, message, (int)Module1.strlen(message + 2) + 3);
+	}
+
+	/// <summary>
+	/// Refills the empty loadout slots (pistol 1, knife 2, grenade 3), brings the player back into
+	/// play with ResetStance and puts it on the next spawn point, or the middle of the world.
+	/// </summary>
+	internal static unsafe void Spawn(GameServer* server, Person* person)
+	{
+		byte* at = (byte*)server;
+		for (int slot = 1; slot <= 3; slot++)
+		{
+			if (*(int*)((byte*)person + 164 + slot * 4) == 0)
+			{
+				*(int*)((byte*)person + 164 + slot * 4) = (int)Module1.NewGunObject(slot);
+			}
+		}
+		Module1.ResetStance(person);
+		PointVector* spawns = (PointVector*)(at + 100);
+		uint count = Module1.GetStride12Count(spawns);
+		if (count == 0U)
+		{
+			*(float*)((byte*)person + 4) = *(float*)(at + 152) / 2f;
+			*(float*)((byte*)person + 8) = *(float*)(at + 156) / 2f;
+			return;
+		}
+		CollisionPoint* spawn = Module1.GetStride12At(spawns, (uint)(*(int*)(at + 160))++ % count);
+		*(float*)((byte*)person + 4) = *(float*)spawn;
+		*(float*)((byte*)person + 8) = *(float*)((byte*)spawn + 4);
+	}
+
+	/// <summary>
+	/// LEAVE: the others get LEFT, the name leaves the window, and the player and its connection
+	/// leave their lists and are freed.
+	/// </summary>
+	internal static unsafe void Leave(GameServer* server, Connection* connection, Person* person)
+	{
+		byte* at = (byte*)server;
+		Module1.RemovePointer(at + 20, connection);
+		Module1.RemovePointer(at + 36, person);
+		sbyte* left = stackalloc sbyte[2];
+		left[0] = 13;
+		left[1] = (sbyte)*(int*)person;
+		ConnectionList* connections = (ConnectionList*)(at + 20);
+		for (uint i = 0U; i < Module1.GetPointerCount(connections); i++)
+		{
+			Module1.SocketSendUdp((Socket*)*Module1.GetPointerAt(connections, i), left, 2);
+		}
+		Module1.GetListBoxItems((GcHandleHolder*)(at + 148)).Remove(new string((sbyte*)person + 80));
+		Module1.DestroyPerson(person, 1U);
+		Module1.DeleteConnection(connection, 1U);
+	}
+
+	/// <summary>
+	/// STATE, to every player: the players (id, x, y, facing, health, action state, selected
+	/// slot), then the bullets and grenades in flight (id, kind, x, y).
+	/// </summary>
+	internal static unsafe void SendState(GameServer* server)
+	{
+		byte* at = (byte*)server;
+		PersonVector* players = (PersonVector*)(at + 36);
+		BulletList* bullets = (BulletList*)(at + 68);
+		uint playerCount = Module1.GetPersonCount(players);
+		uint bulletCount = Module1.GetBulletCount(bullets);
+		int length = (int)(3U + playerCount * 16U + bulletCount * 11U);
+		sbyte* message = stackalloc sbyte[length];
+		byte* write = (byte*)message;
+		*write++ = 14;
+		*write++ = (byte)playerCount;
+		for (uint i = 0U; i < playerCount; i++, write += 16)
+		{
+			byte* person = (byte*)*Module1.GetPersonAt(players, i);
+			write[0] = (byte)*(int*)person;
+			*(float*)(write + 1) = *(float*)(person + 4);
+			*(float*)(write + 5) = *(float*)(person + 8);
+			*(float*)(write + 9) = *(float*)(person + 44);
+			write[13] = (byte)Math.Max(*(int*)(person + 36), 0);
+			write[14] = (byte)*(int*)(person + 64);
+			write[15] = (byte)*(int*)(person + 184);
+		}
+		*write++ = (byte)bulletCount;
+		for (uint i = 0U; i < bulletCount; i++, write += 11)
+		{
+			byte* bullet = (byte*)*Module1.GetBulletAt(bullets, i);
+			*(short*)write = (short)*(int*)(bullet + 32);
+			write[2] = (byte)*(int*)(bullet + 36);
+			*(float*)(write + 3) = *(float*)bullet;
+			*(float*)(write + 7) = *(float*)(bullet + 4);
+		}
+		ConnectionList* connections = (ConnectionList*)(at + 20);
+		for (uint i = 0U; i < Module1.GetPointerCount(connections); i++)
+		{
+			Module1.SocketSendUdp((Socket*)*Module1.GetPointerAt(connections, i), message, length);
+		}
 	}
 
 	/// <summary>

@@ -25,4 +25,36 @@ public unsafe class ServerTests
 		Assert.Equal(0U, test.Count(36));
 		test.Close();
 	}
+
+	[Fact]
+	public void PlayersJoinGetTheStateAndLeave()
+	{
+		TestServer test = new TestServer(42121, TestServer.Arena + "spawn 100 100\nspawn 300 300\n");
+		UdpClient alice = test.Client();
+		UdpClient bob = test.Client();
+		alice.Send(new byte[] { 1, (byte)'a', (byte)'l', 0, (byte)'x' }, 5);
+		test.Tick();
+		byte aliceId = TestServer.Next(alice, 11)[1];
+		bob.Send(new byte[] { 1, (byte)'b', (byte)'o', (byte)'b' }, 4);
+		bob.Send(new byte[] { 1, (byte)'b' }, 2);
+		test.Tick();
+		byte bobId = TestServer.Next(bob, 11)[1];
+		Assert.Equal(new object[] { "al", "bob" }, new object[] { test.Names.Items[0], test.Names.Items[1] });
+		Assert.Equal(new byte[] { 12, aliceId, (byte)'a', (byte)'l', 0 }, TestServer.Next(bob, 12));
+		Assert.Equal(new byte[] { 12, bobId, (byte)'b', (byte)'o', (byte)'b', 0 }, TestServer.Next(bob, 12));
+		Assert.Equal(new byte[] { 12, aliceId, (byte)'a', (byte)'l', 0 }, TestServer.Next(alice, 12));
+		Assert.Equal(new byte[] { 12, bobId, (byte)'b', (byte)'o', (byte)'b', 0 }, TestServer.Next(alice, 12));
+		byte[] state = TestServer.Next(bob, 14);
+		Assert.Equal(2, state[1]);
+		Assert.Equal(300f, System.BitConverter.ToSingle(state, 2 + 16 + 5));
+		Assert.Equal(new byte[] { 100, 0, 2 }, new byte[] { state[2 + 16 + 13], state[2 + 16 + 14], state[2 + 16 + 15] });
+		bob.Send(new byte[] { 5 }, 1);
+		test.Tick();
+		Assert.Equal(new byte[] { 13, bobId }, TestServer.Next(alice, 13));
+		Assert.Equal(1, TestServer.Next(alice, 14)[1]);
+		Assert.Equal(new object[] { "al" }, new object[] { test.Names.Items[0] });
+		Assert.Equal(1, test.Names.Items.Count);
+		Assert.Equal(1U, Module1.GetPointerCount((ConnectionList*)((byte*)test.Server + 20)));
+		test.Close();
+	}
 }
