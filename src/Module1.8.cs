@@ -230,6 +230,7 @@ internal partial class Module1
 			Module1.HandleDatagram(server, &from, buffer, received);
 			length = 16;
 		}
+		Module1.Advance(server, dt);
 		Grid* grid = (Grid*)((byte*)server + 116);
 		Module1.ProcessGridCells(grid, false);
 		PersonVector* players = (PersonVector*)((byte*)server + 36);
@@ -264,7 +265,25 @@ internal partial class Module1
 			return;
 		}
 		Person* person = Module1.FindPerson(server, *(int*)((byte*)connection + 20));
-		if (buffer[0] == 5)
+		bool inPlay = *(int*)((byte*)person + 64) != 1;
+		if (buffer[0] == 2 && inPlay && length >= 10)
+		{
+			Module1.SetMoveState(person, buffer[1]);
+			*(float*)((byte*)person + 24) = *(float*)(buffer + 2);
+			Module1.SetFacing(person, *(float*)(buffer + 6));
+		}
+		else if (buffer[0] == 3 && inPlay && length >= 2)
+		{
+			if (buffer[1] == -1)
+			{
+				Module1.CycleWeaponSlot(person);
+			}
+			else if (buffer[1] >= 0 && buffer[1] <= 4)
+			{
+				Module1.SelectWeaponSlot(person, buffer[1]);
+			}
+		}
+		else if (buffer[0] == 5)
 		{
 			Module1.Leave(server, connection, person);
 		}
@@ -456,6 +475,132 @@ internal partial class Module1
 		for (uint i = 0U; i < Module1.GetPointerCount(connections); i++)
 		{
 			Module1.SocketSendUdp((Socket*)*Module1.GetPointerAt(connections, i), message, length);
+		}
+	}
+
+	/// <summary>
+	/// The action timers run on: a shot (2) and a weapon switch (5) end after 250 ms, and a player
+	/// out of play (1) spawns again after 3000 ms. A player in play moves and picks up weapons.
+	/// </summary>
+	internal static unsafe void Advance(GameServer* server, float dt)
+	{
+		PersonVector* players = (PersonVector*)((byte*)server + 36);
+		for (uint i = 0U; i < Module1.GetPersonCount(players); i++)
+		{
+			Person* person = *Module1.GetPersonAt(players, i);
+			int state = *(int*)((byte*)person + 64);
+			float timer = *(float*)((byte*)person + 68) += dt;
+			if ((state == 2 || state == 5) && timer >= 250f)
+			{
+				Module1.SetActionState(person, 0);
+			}
+			else if (state == 1)
+			{
+				if (timer >= 3000f)
+				{
+					Module1.Spawn(server, person);
+				}
+				continue;
+			}
+			Module1.Move(server, person, dt);
+			Module1.PickUp(server, person);
+		}
+	}
+
+	/// <summary>
+	/// A moving player (move state 0) goes 0.1 units a millisecond along its direction (+24),
+	/// unless its 16-unit circle would then cross a wall.
+	/// </summary>
+	internal static unsafe void Move(GameServer* server, Person* person, float dt)
+	{
+		if (*(int*)((byte*)person + 20) != 0)
+		{
+			return;
+		}
+		float direction = *(float*)((byte*)person + 24);
+		Vector2D step;
+		((float*)&step)[0] = (float)Math.Cos(direction);
+		((float*)&step)[1] = (float)Math.Sin(direction);
+		Circle circle;
+		Module1.SetCircle(&circle, *(float*)((byte*)person + 4), *(float*)((byte*)person + 8), 16f);
+		Module1.AddVector2D((Vector2D*)&circle, Module1.ScaleVector2D(&step, 0.1f * dt));
+		for (int corner = 0; corner < 4; corner++)
+		{
+			CollisionLineVector* walls = (CollisionLineVector*)Module1.CornerCell(server, (Vector2D*)&circle, corner);
+			for (uint i = 0U; i < Module1.GetCollisionLineCount(walls); i++)
+			{
+				if (Module1.CircleHitFraction((Line*)*Module1.GetCollisionLineAt(walls, i), &circle) <= 1f)
+				{
+					return;
+				}
+			}
+		}
+		*(float*)((byte*)person + 4) = ((float*)&circle)[0];
+		*(float*)((byte*)person + 8) = ((float*)&circle)[1];
+	}
+
+	/// <summary>
+	/// The cell under one corner of the 32x32 box around a player: with 64-unit cells the four
+	/// corners find every cell the box touches.
+	/// </summary>
+	internal static unsafe Cell* CornerCell(GameServer* server, Vector2D* centre, int corner)
+	{
+		Grid* grid = (Grid*)((byte*)server + 116);
+		float x = ((float*)centre)[0] + ((corner & 1) == 0 ? -16f : 16f);
+		float y = ((float*)centre)[1] + ((corner & 2) == 0 ? -16f : 16f);
+		return Module1.GetCellAt((CellVector*)((byte*)grid + 16), (uint)Module1.GetCellIndex(grid, x, y));
+	}
+
+	/// <summary>
+	/// How far along the line, from 0 at its start to 1 at its end, it first touches the circle; 2
+	/// when it never does. A line that starts inside the circle touches it at 0.
+	/// </summary>
+	internal static unsafe float CircleHitFraction(Line* line, Circle* circle)
+	{
+		float* l = (float*)line;
+		float* c = (float*)circle;
+		Vector2D along;
+		Vector2D offset;
+		((float*)&along)[0] = l[2] - l[0];
+		((float*)&along)[1] = l[3] - l[1];
+		((float*)&offset)[0] = l[0] - c[0];
+		((float*)&offset)[1] = l[1] - c[1];
+		float outside = Module1.Vector2DLengthSquared(&offset) - c[2] * c[2];
+		if (outside <= 0f)
+		{
+			return 0f;
+		}
+		float a = Module1.Vector2DLengthSquared(&along);
+		float b = Module1.Vector2DDot(&offset, &along);
+		float discriminant = b * b - a * outside;
+		if (a == 0f || discriminant < 0f)
+		{
+			return 2f;
+		}
+		float t = (-b - (float)Math.Sqrt(discriminant)) / a;
+		return t >= 0f && t <= 1f ? t : 2f;
+	}
+
+	/// <summary>
+	/// A player takes a weapon on the ground that its box touches when the slot the weapon fills is
+	/// empty; the weapon leaves the ground.
+	/// </summary>
+	internal static unsafe void PickUp(GameServer* server, Person* person)
+	{
+		float x = *(float*)((byte*)person + 4);
+		float y = *(float*)((byte*)person + 8);
+		for (int corner = 0; corner < 4; corner++)
+		{
+			GunObjectList* guns = (GunObjectList*)((byte*)Module1.CornerCell(server, (Vector2D*)((byte*)person + 4), corner) + 32);
+			for (uint i = 0U; i < Module1.GetGunObjectCount(guns); i++)
+			{
+				GunObject* gun = *Module1.GetGunObjectAt(guns, i);
+				int* slot = (int*)((byte*)person + 164 + *(int*)gun * 4);
+				if (*slot == 0 && Math.Abs(*(float*)((byte*)gun + 4) - x) < 24f && Math.Abs(*(float*)((byte*)gun + 8) - y) < 24f && Module1.RemovePointer((byte*)server + 52, gun))
+				{
+					*slot = (int)gun;
+				}
+			}
 		}
 	}
 

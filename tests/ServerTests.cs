@@ -52,8 +52,7 @@ public unsafe class ServerTests
 		test.Tick();
 		Assert.Equal(new byte[] { 13, bobId }, TestServer.Next(alice, 13));
 		Assert.Equal(1, TestServer.Next(alice, 14)[1]);
-		Assert.Equal(new object[] { "al" }, new object[] { test.Names.Items[0] });
-		Assert.Equal(1, test.Names.Items.Count);
+		Assert.Equal("al", Assert.Single(test.Names.Items));
 		Assert.Equal(1U, Module1.GetPointerCount((ConnectionList*)((byte*)test.Server + 20)));
 		test.Close();
 	}

@@ -37,6 +37,29 @@ internal unsafe class TestServer
 	}
 
 	/// <summary>
+	/// A client that has joined, and its Person.
+	/// </summary>
+	internal UdpClient Join(string name, out Person* person)
+	{
+		UdpClient client = Client();
+		byte[] message = System.Text.Encoding.ASCII.GetBytes("\u0001" + name);
+		client.Send(message, message.Length);
+		Tick();
+		person = Module1.FindPerson(Server, Next(client, 11)[1]);
+		return client;
+	}
+
+	internal static void Input(UdpClient client, byte moveState, float direction, float facing)
+	{
+		byte[] message = new byte[10];
+		message[0] = 2;
+		message[1] = moveState;
+		BitConverter.GetBytes(direction).CopyTo(message, 2);
+		BitConverter.GetBytes(facing).CopyTo(message, 6);
+		client.Send(message, 10);
+	}
+
+	/// <summary>
 	/// Runs ticks of dt milliseconds, with a moment for datagrams sent before to arrive.
 	/// </summary>
 	internal void Tick(int ticks = 1, float dt = 16f)
