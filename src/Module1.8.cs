@@ -20,6 +20,16 @@ internal partial class Module1
 	/// </summary>
 	internal static ListBox.ObjectCollection PlayerNames;
 
+	/// <summary>
+	/// What a shot from each slot does: slot 0 a rifle, 1 the pistol, 2 the knife, 3 a grenade,
+	/// whose damage is its blast.
+	/// </summary>
+	internal static readonly int[] WeaponDamage = { 30, 20, 50, 80 };
+
+	internal static readonly float[] WeaponSpeed = { 0.8f, 0.6f, 0.4f, 0.3f };
+
+	internal static readonly float[] WeaponRange = { 1000f, 1000f, 32f, float.MaxValue };
+
 	[STAThread]
 	internal static unsafe void Main()
 	{
@@ -283,6 +293,10 @@ internal partial class Module1
 				Module1.SelectWeaponSlot(person, buffer[1]);
 			}
 		}
+		else if (buffer[0] == 4)
+		{
+			Module1.Fire(server, person);
+		}
 		else if (buffer[0] == 5)
 		{
 			Module1.Leave(server, connection, person);
@@ -505,6 +519,166 @@ internal partial class Module1
 			Module1.Move(server, person, dt);
 			Module1.PickUp(server, person);
 		}
+		Module1.UpdateBullets(server, dt);
+		for (uint i = 0U; i < Module1.GetPersonCount(players); i++)
+		{
+			Person* person = *Module1.GetPersonAt(players, i);
+			if (*(int*)((byte*)person + 36) <= 0 && *(int*)((byte*)person + 64) != 1)
+			{
+				Module1.SetActionState(person, 1);
+			}
+		}
+	}
+
+	/// <summary>
+	/// FIRE: nothing without a weapon in the selected slot, out of play, or under 250 ms after the
+	/// last shot (state 2). A bullet (+0 position, +8 previous position, +16 angle, +20 speed, +24
+	/// damage, +28 owner id, +32 id, +36 kind, +40 distance come, +44 ended, +48 range) leaves the
+	/// player along its facing; a grenade (kind 1, its fuse at +64) empties its slot.
+	/// </summary>
+	internal static unsafe void Fire(GameServer* server, Person* person)
+	{
+		GunObject* gun = Module1.GetCurrentWeapon(person);
+		int slot = *(int*)((byte*)person + 184);
+		int state = *(int*)((byte*)person + 64);
+		if (gun == null || state == 1 || state == 2 || slot > 3)
+		{
+			return;
+		}
+		Bullet* bullet = (Bullet*)Module1.@new(slot == 3 ? (uint)sizeof(Grenade) : (uint)sizeof(Bullet));
+		float* b = (float*)bullet;
+		b[0] = b[2] = *(float*)((byte*)person + 4);
+		b[1] = b[3] = *(float*)((byte*)person + 8);
+		b[4] = *(float*)((byte*)person + 44);
+		b[5] = Module1.WeaponSpeed[slot];
+		((int*)b)[6] = Module1.WeaponDamage[slot];
+		((int*)b)[7] = *(int*)person;
+		((int*)b)[8] = (*(int*)((byte*)server + 168))++;
+		((int*)b)[9] = slot == 3 ? 1 : 0;
+		b[10] = 0f;
+		((int*)b)[11] = 0;
+		b[12] = Module1.WeaponRange[slot];
+		if (slot == 3)
+		{
+			b[16] = 1500f;
+			Module1.DeleteGunObject(gun, 1U);
+			*(int*)((byte*)person + 176) = 0;
+		}
+		Module1.PushBullet((BulletList*)((byte*)server + 68), bullet);
+		Module1.SetActionState(person, 2);
+	}
+
+	/// <summary>
+	/// Moves every bullet and grenade. A bullet ends on the first wall or player in play (never its
+	/// owner) its step crosses within its range, and the player hit loses its damage; past its range
+	/// it ends too. A grenade stops at a wall and, once its fuse has set the flag at +44, every
+	/// player in play within 96 units loses 80. Ended bullets leave the list and are freed.
+	/// </summary>
+	internal static unsafe void UpdateBullets(GameServer* server, float dt)
+	{
+		byte* at = (byte*)server;
+		BulletList* bullets = (BulletList*)(at + 68);
+		PersonVector* players = (PersonVector*)(at + 36);
+		for (uint i = 0U; i < Module1.GetBulletCount(bullets); i++)
+		{
+			Bullet* bullet = *Module1.GetBulletAt(bullets, i);
+			float* b = (float*)bullet;
+			bool grenade = ((int*)b)[9] == 1;
+			if (grenade)
+			{
+				Module1.UpdateGrenade((Grenade*)bullet, dt);
+			}
+			else
+			{
+				Module1.UpdateBullet(bullet, dt);
+			}
+			Line step;
+			Module1.SetLineEndpoints(&step, b[2], b[3], b[0], b[1]);
+			float first = 2f;
+			for (uint w = 0U; w < Module1.GetStride20Count((LineVector*)(at + 84)); w++)
+			{
+				first = Math.Min(first, Module1.WallHitFraction(&step, (Line*)Module1.GetStride20At((LineVector*)(at + 84), w)));
+			}
+			if (grenade)
+			{
+				if (first <= 1f)
+				{
+					b[0] = b[2];
+					b[1] = b[3];
+					b[5] = 0f;
+				}
+				continue;
+			}
+			float reach = Math.Min(1f, (b[12] - b[10]) / (b[5] * dt) + 1f);
+			Person* victim = null;
+			for (uint p = 0U; p < Module1.GetPersonCount(players); p++)
+			{
+				Person* person = *Module1.GetPersonAt(players, p);
+				Circle circle;
+				Module1.SetCircle(&circle, *(float*)((byte*)person + 4), *(float*)((byte*)person + 8), 16f);
+				float t;
+				if (*(int*)person != ((int*)b)[7] && *(int*)((byte*)person + 64) != 1 && (t = Module1.CircleHitFraction(&step, &circle)) < first && t <= reach)
+				{
+					first = t;
+					victim = person;
+				}
+			}
+			if (victim != null)
+			{
+				*(int*)((byte*)victim + 36) -= ((int*)b)[6];
+			}
+			if (first <= reach || b[10] >= b[12])
+			{
+				*((byte*)bullet + 44) = 1;
+			}
+		}
+		for (uint i = Module1.GetBulletCount(bullets); i-- > 0U;)
+		{
+			Bullet* bullet = *Module1.GetBulletAt(bullets, i);
+			if (*((byte*)bullet + 44) == 0)
+			{
+				continue;
+			}
+			for (uint p = 0U; ((int*)bullet)[9] == 1 && p < Module1.GetPersonCount(players); p++)
+			{
+				Person* person = *Module1.GetPersonAt(players, p);
+				Vector2D offset;
+				((float*)&offset)[0] = *(float*)((byte*)person + 4) - *(float*)bullet;
+				((float*)&offset)[1] = *(float*)((byte*)person + 8) - *(float*)((byte*)bullet + 4);
+				if (*(int*)((byte*)person + 64) != 1 && Module1.Vector2DLength(&offset) <= 96f)
+				{
+					*(int*)((byte*)person + 36) -= ((int*)bullet)[6];
+				}
+			}
+			Module1.RemovePointer(bullets, bullet);
+			Module1.delete(bullet);
+		}
+	}
+
+	/// <summary>
+	/// How far along the step, from 0 to 1, it crosses the wall; 2 when it does not.
+	/// </summary>
+	internal static unsafe float WallHitFraction(Line* step, Line* wall)
+	{
+		float* p = (float*)step;
+		float* q = (float*)wall;
+		Vector2D along;
+		Vector2D side;
+		Vector2D offset;
+		((float*)&along)[0] = p[2] - p[0];
+		((float*)&along)[1] = p[3] - p[1];
+		((float*)&side)[0] = q[2] - q[0];
+		((float*)&side)[1] = q[3] - q[1];
+		((float*)&offset)[0] = q[0] - p[0];
+		((float*)&offset)[1] = q[1] - p[1];
+		float denominator = Module1.Vector2DCross(&along, &side);
+		if (denominator == 0f)
+		{
+			return 2f;
+		}
+		float t = Module1.Vector2DCross(&offset, &side) / denominator;
+		float u = Module1.Vector2DCross(&offset, &along) / denominator;
+		return t >= 0f && t <= 1f && u >= 0f && u <= 1f ? t : 2f;
 	}
 
 	/// <summary>
