@@ -6,7 +6,8 @@ cd "$(dirname "$0")/.."
 bash scripts/setup.sh
 dotnet build -nologo -v q -clp:ErrorsOnly tests/Tests.csproj
 ROOT="$PWD/build/mono32"
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
 LD_LIBRARY_PATH="$ROOT/usr/lib" xvfb-run -a "$ROOT/usr/bin/mono-sgen" --config "$ROOT/config" "$runner" \
   tests/bin/Debug/net48/Tests.dll -noshadow -parallel none | tee build/tests.log || status=$?

@@ -108,7 +108,8 @@ internal partial class Module1
 			*(int*)(at + 8) = 0;
 			*(int*)(at + 12) = 0;
 			*(int*)(at + 16) = 0;
-			byte[] failure = handle == uint.MaxValue ? Module1.CString("socket")
+			byte[] failure = !Module1.IsWinsockStarted ? Module1.CString("WSAStartup")
+				: handle == uint.MaxValue ? Module1.CString("socket")
 				: Module1.ioctlsocket(handle, unchecked((int)0x8004667E), &nonBlocking) != 0 ? Module1.CString("ioctlsocket")
 				: Module1.bind(handle, (sockaddr*)(at + 4), 16) != 0 ? Module1.CString("bind") : null;
 			if (failure != null)
