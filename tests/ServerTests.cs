@@ -22,8 +22,19 @@ public unsafe class ServerTests
 		sbyte* buffer = stackalloc sbyte[16];
 		Assert.Equal(-1, Module1.recvfrom(*(uint*)test.Server, buffer, 16, 0, null, null));
 		Assert.Equal(0U, Module1.GetPointerCount((ConnectionList*)((byte*)test.Server + 20)));
-		Assert.Equal(0U, test.Count(36));
+		Assert.Equal(0U, Module1.GetPersonCount((PersonVector*)((byte*)test.Server + 36)));
 		test.Close();
+	}
+
+	[Fact]
+	public void AServerWhosePortIsTakenRunsOnWithoutASocket()
+	{
+		using (UdpClient taken = new UdpClient(42122))
+		{
+			TestServer test = new TestServer(42122, "size 256 256\n");
+			Assert.Equal(uint.MaxValue, *(uint*)test.Server);
+			test.Tick();
+		}
 	}
 
 	[Fact]

@@ -71,16 +71,6 @@ internal unsafe class TestServer
 		}
 	}
 
-	internal uint Count(int offset)
-	{
-		return Module1.GetPersonCount((PersonVector*)((byte*)Server + offset));
-	}
-
-	internal Person* Player(uint index)
-	{
-		return *Module1.GetPersonAt((PersonVector*)((byte*)Server + 36), index);
-	}
-
 	internal Grid* Grid => (Grid*)((byte*)Server + 116);
 
 	internal void Close()
