@@ -1070,7 +1070,6 @@ internal partial class Module1
     uint first = (uint)(*(int*)((byte*)list + 4));
     if (first != 0u)
     {
-      std._Nonscalar_ptr_iterator_tag pointerCategory = default(std._Nonscalar_ptr_iterator_tag);
       DestroyPackets((Packet*)first, (Packet*)(*(int*)((byte*)list + 8)), (PacketListStorage*)list);
       delete((void*)*(int*)((byte*)list + 4));
     }
