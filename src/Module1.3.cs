@@ -526,15 +526,16 @@ internal partial class Module1
 	{
 		int column = (int)((double)(float)Math.Floor((double)(x * (*(float*)((byte*)grid + 12)))));
 		int width = *(int*)((byte*)grid + 4);
-		// Only the right edge is clamped, so an x at or past the grid width goes to the last
-		// column instead of wrapping into the next row. Negative coordinates and rows past the
-		// bottom are passed through as they are.
+		// Coordinates outside the grid are clamped to its edge cells, so an x at or past the grid
+		// width goes to the last column instead of wrapping into the next row, and a wall on the
+		// world's border (padded by 1 unit) still lands in a cell.
 		bool beyondRight = column >= width;
 		if (beyondRight)
 		{
 			column = width - 1;
 		}
-		float row = (float)Math.Floor((double)(y * (*(float*)((byte*)grid + 12))));
+		column = Math.Max(column, 0);
+		float row = Math.Min(Math.Max((float)Math.Floor((double)(y * (*(float*)((byte*)grid + 12)))), 0f), (float)(*(int*)((byte*)grid + 8) - 1));
 		return (int)((double)((float)width * row) + (float)column);
 	}
 
@@ -753,9 +754,9 @@ internal partial class Module1
 
 	internal static unsafe std.CellIterator* GetCellBegin(CellVector* vector, std.CellIterator* iterator)
 	{
-		uint position = (uint)(*(int*)((byte*)vector + 8));
+		uint position = (uint)(*(int*)((byte*)vector + 4));
 		*(int*)iterator = 0;
-		bool invalid = (uint)(*(int*)((byte*)vector + 4)) > position;
+		bool invalid = position > (uint)(*(int*)((byte*)vector + 8));
 		if (invalid)
 		{
 			_invalid_parameter_noinfo();
@@ -859,9 +860,9 @@ internal partial class Module1
 
 	internal static unsafe std.CellIterator* GetCellEnd(CellVector* vector, std.CellIterator* iterator)
 	{
-		uint position = (uint)(*(int*)((byte*)vector + 4));
+		uint position = (uint)(*(int*)((byte*)vector + 8));
 		*(int*)iterator = 0;
-		bool invalid = position > (uint)(*(int*)((byte*)vector + 8));
+		bool invalid = (uint)(*(int*)((byte*)vector + 4)) > position;
 		if (invalid)
 		{
 			_invalid_parameter_noinfo();

@@ -419,7 +419,7 @@ internal partial class Module1
         }
         else
         {
-            count = *((int*)vector + 12L / sizeof(int)) - (int)first >> 2;
+            count = *((int*)vector + 8L / sizeof(int)) - (int)first >> 2;
         }
         return (uint)count;
     }
@@ -466,7 +466,7 @@ internal partial class Module1
         }
         else
         {
-            count = *((int*)vector + 8L / sizeof(int)) - (int)first >> 2;
+            count = *((int*)vector + 12L / sizeof(int)) - (int)first >> 2;
         }
         return (uint)count;
     }
@@ -563,7 +563,7 @@ internal partial class Module1
         else
         {
             // Line elements are 20 bytes each. Example: a difference of 100 bytes gives 5 lines.
-            count = (*((int*)vector + 12L / sizeof(int)) - (int)first) / 20;
+            count = (*((int*)vector + 8L / sizeof(int)) - (int)first) / 20;
         }
         return (uint)count;
     }
@@ -659,7 +659,7 @@ internal partial class Module1
             {
                 // Point elements are 12 bytes each. Example: a difference of 36 bytes gives 3
                 // points.
-                count = (*((int*)vector + 12L / sizeof(int)) - (int)first) / 12;
+                count = (*((int*)vector + 8L / sizeof(int)) - (int)first) / 12;
             }
             return (uint)count;
         }
@@ -753,7 +753,7 @@ internal partial class Module1
         {
             // Elements are 4-byte Vector2D pointers, so the byte difference is shifted right by 2
             // to get the count.
-            count = *((int*)vector + 12L / sizeof(int)) - (int)first >> 2;
+            count = *((int*)vector + 8L / sizeof(int)) - (int)first >> 2;
         }
         return (uint)count;
     }
@@ -871,7 +871,7 @@ internal partial class Module1
         {
             // Buy zones are 16 bytes each, so the byte difference is shifted right by 4. Example:
             // 64 bytes gives 4 zones.
-            count = *((int*)vector + 12L / sizeof(int)) - (int)first >> 4;
+            count = *((int*)vector + 8L / sizeof(int)) - (int)first >> 4;
         }
         return (uint)count;
     }

@@ -16,12 +16,18 @@ public unsafe class GridTests
 	}
 
 	[Fact]
-	public void GetCellIndexClampsOnlyTheRightEdge()
+	public void GetCellIndexClampsToTheGridAndABorderWallFindsItsCells()
 	{
-		TestServer test = new TestServer(42110, "size 256 256\n");
+		TestServer test = new TestServer(42110, "size 256 256\nwall 0 0 0 256\n");
 		Assert.Equal(3, Module1.GetCellIndex(test.Grid, 300f, 10f));
-		Assert.Equal(3, Module1.GetCellIndex(test.Grid, -10f, 70f));
-		Assert.Equal(17, Module1.GetCellIndex(test.Grid, 70f, 300f));
+		Assert.Equal(4, Module1.GetCellIndex(test.Grid, -10f, 70f));
+		Assert.Equal(13, Module1.GetCellIndex(test.Grid, 70f, 300f));
+		Assert.Equal(0, Module1.GetCellIndex(test.Grid, 10f, -1f));
+		CollisionLine* wall = *(CollisionLine**)((byte*)test.Server + 88);
+		for (int cell = 0; cell < 16; cell++)
+		{
+			Assert.Equal(cell % 4 == 0, Holds(test.Grid, cell, 0, wall));
+		}
 		test.Close();
 	}
 
@@ -47,5 +53,24 @@ public unsafe class GridTests
 		}
 		Module1.delete(person);
 		test.Close();
+	}
+
+	[Fact]
+	public void VectorsRunFromTheFirstToTheLastElementAndCountOnlyThoseInUse()
+	{
+		TestServer test = new TestServer(42112, "size 256 128\n");
+		CellVector* cells = (CellVector*)((byte*)test.Grid + 16);
+		std.CellIterator end, begin;
+		Module1.GetCellEnd(cells, &end);
+		Module1.GetCellBegin(cells, &begin);
+		Assert.Equal((int)Module1.GetCellAt(cells, 0U), *(int*)((byte*)&begin + 4));
+		Assert.Equal(8, Module1.GetCellDistance(&end, (std.CellConstIterator*)&begin));
+		test.Close();
+		std.IntAllocatorBase ints;
+		Module1.ReserveIntVector(&ints, 8U);
+		*(int*)((byte*)&ints + 8) += 3 * 4;
+		Assert.Equal(3U, Module1.GetIntVectorSize(&ints));
+		Assert.Equal(8U, Module1.GetIntVectorCapacity(&ints));
+		Module1.FreeIntVector(&ints);
 	}
 }
