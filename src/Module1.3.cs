@@ -535,7 +535,8 @@ internal partial class Module1
 			column = width - 1;
 		}
 		column = Math.Max(column, 0);
-		float row = Math.Min(Math.Max((float)Math.Floor((double)(y * (*(float*)((byte*)grid + 12)))), 0f), (float)(*(int*)((byte*)grid + 8) - 1));
+		float row = (float)Math.Floor((double)(y * (*(float*)((byte*)grid + 12))));
+		row = Math.Min(Math.Max(row, 0f), (float)(*(int*)((byte*)grid + 8) - 1));
 		return (int)((double)((float)width * row) + (float)column);
 	}
 
