@@ -16,7 +16,7 @@ using std;
 internal partial class Module1
 {
 	/// <summary>
-	/// The window's list of player names, which cqe takes into the server's GcHandleHolder.
+	/// The window's list of player names, which ConstructGameServer takes into the server's GcHandleHolder.
 	/// </summary>
 	internal static ListBox.ObjectCollection PlayerNames;
 
@@ -44,10 +44,10 @@ internal partial class Module1
 		Application.Run(window);
 		thread.Abort();
 		thread.Join();
-		if (Module1.ayw != null)
+		if (Module1.ServerInstance != null)
 		{
-			Module1.SocketClose((Socket*)Module1.ayw);
-			Module1.FreeGcHandle((GcHandleHolder*)((byte*)Module1.ayw + 148));
+			Module1.SocketClose((Socket*)Module1.ServerInstance);
+			Module1.FreeGcHandle((GcHandleHolder*)((byte*)Module1.ServerInstance + 148));
 		}
 		Module1.WlanTerm();
 	}
@@ -74,7 +74,7 @@ internal partial class Module1
 	/// and a non-blocking UDP socket bound to it, the empty lists, the map from data/map.txt and the
 	/// grid of 64-unit cells with every wall in it.
 	/// </summary>
-	internal static unsafe GameServer* cqe(GameServer* server)
+	internal static unsafe GameServer* ConstructGameServer(GameServer* server)
 	{
 		byte* at = (byte*)server;
 		sbyte* line = stackalloc sbyte[256];
@@ -229,7 +229,7 @@ internal partial class Module1
 	/// One tick: every waiting datagram goes to the handler for its type, the game advances by dt
 	/// milliseconds, and the grid is rebuilt from the players in play and the weapons on the ground.
 	/// </summary>
-	internal static unsafe void cqi(GameServer* server, float dt)
+	internal static unsafe void UpdateGameServer(GameServer* server, float dt)
 	{
 		sbyte* buffer = stackalloc sbyte[513];
 		sockaddr from;

@@ -15,40 +15,40 @@ internal partial class Module1 {
                 System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
                 // The empty try with the acquire in its finally keeps the acquisition from being
                 // cut off by a thread abort once it has begun, so locked always matches whether
-                // faw ran.
+                // EnterLockit ran.
                 try {
                 }
                 finally {
-                    faw(lockKind);
+                    EnterLockit(lockKind);
                     locked = true;
                 }
                 // Second check under the lock: another thread may have assigned the id between the
-                // unlocked test and faw, and without this check the id would be assigned twice and
+                // unlocked test and EnterLockit, and without this check the id would be assigned twice and
                 // the counter would skip.
                 if (*(int*)id == 0) {
-                    int* counter = arn;
+                    int* counter = LocaleIdCounter;
                     *counter = *counter + 1;
-                    // The new value is read back from arn after the increment while the lock is
+                    // The new value is read back from LocaleIdCounter after the increment while the lock is
                     // still held, so no two ids can read the same counter value.
-                    int newId = *arn;
+                    int newId = *LocaleIdCounter;
                     *(int*)id = newId;
                 }
             }
             finally {
-                // Release only if the acquire finished; calling fax without a matching faw would
+                // Release only if the acquire finished; calling LeaveLockit without a matching EnterLockit would
                 // unbalance the lock.
                 if (locked) {
-                    fax(lockKind);
+                    LeaveLockit(lockKind);
                 }
             }
         }
         // Ids are handed out lazily: zero means unassigned, and the first call takes the next
-        // value of the shared counter at arn, so later ids are 1, 2, 3 and so on.
+        // value of the shared counter at LocaleIdCounter, so later ids are 1, 2, 3 and so on.
         return ((uint)(*(int*)id));
     }
 
     internal static unsafe void ReleaseLocaleFacet(std.locale.facet* facet) {
-        fbl(facet);
+        DecrefFacet(facet);
     }
 
     internal static unsafe int GetIosState(std.ios_base* ios) {
@@ -160,7 +160,7 @@ internal partial class Module1 {
             perror(msg);
             int* errorCode;
             errorCode = _errno();
-            dae(aje, *errorCode);
+            WriteInt(aje, *errorCode);
         }
     }
 
@@ -213,7 +213,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe BasicString* AppendString(BasicString* str, BasicString* _Right) {
-        return dcq(str, _Right, 0u, uint.MaxValue);
+        return AssignStringRange(str, _Right, 0u, uint.MaxValue);
     }
 
     internal static unsafe BasicString* AppendCString(BasicString* str, sbyte* _Ptr) {
@@ -227,11 +227,11 @@ internal partial class Module1 {
             } while (*((sbyte*)(end)) != 0);
         }
         uint length = ((uint)(((int)((((byte*)(end)) - ((byte*)(_Ptr)))))));
-        return dcq(str, _Ptr, length);
+        return AssignStringRange(str, _Ptr, length);
     }
 
     internal static unsafe BasicString* AppendChar(BasicString* str, sbyte _Ch) {
-        return dcq(str, 1u, _Ch);
+        return AssignStringRange(str, 1u, _Ch);
     }
 
     internal static unsafe void SetIosState(BasicIos* ios, int _State, 
@@ -249,7 +249,7 @@ internal partial class Module1 {
             else {
                 newState = combined;
             }
-            cyf(((std.ios_base*)(ios)), newState, _Reraise);
+            SetIosBaseState(((std.ios_base*)(ios)), newState, _Reraise);
         }
     }
 
@@ -283,7 +283,7 @@ internal partial class Module1 {
                 size = rightLast - ((int)(rightFirst));
             }
             if (size == 0) {
-                dda(target);
+                ClearCharVector(target);
             }
             else {
                 uint targetFirst = ((uint)(*(int*)(((nint)target) + 4)));
@@ -298,7 +298,7 @@ internal partial class Module1 {
                 // bytes are copied over the existing ones and the end moves back to first plus the
                 // source size.
                 if (((uint)(size)) <= ((uint)(targetSize))) {
-                    dkd(((sbyte*)(rightFirst)), ((sbyte*)(rightLast)), ((sbyte*)(targetFirst)));
+                    CopyChars(((sbyte*)(rightFirst)), ((sbyte*)(rightLast)), ((sbyte*)(targetFirst)));
                     uint rightStart = ((uint)(*(int*)(((nint)_Right) + 4)));
                     int rightSize;
                     if (rightStart == 0u) {
@@ -319,14 +319,14 @@ internal partial class Module1 {
                     }
                     // Case two: the source is longer than the target's contents but within its
                     // allocated capacity (end minus first). The part that overlaps the current
-                    // contents is copied, and the rest is appended by dke.
+                    // contents is copied, and the rest is appended by CopyCharsToStorage.
                     if (((uint)(size)) <= ((uint)(capacity))) {
                         // GetCharCapacity returns last minus first, i.e. the target's current
                         // length, so mid marks the source byte that lines up with the target's
                         // current end.
                         sbyte* mid = ((sbyte*)(GetCharCapacity(target) + rightFirst));
-                        dkd(((sbyte*)(rightFirst)), mid, ((sbyte*)(targetFirst)));
-                        *(int*)(((nint)target) + 8) = ((int)(dke(target, mid, ((sbyte*)(*(int*)(((nint)_Right) + 8))), 
+                        CopyChars(((sbyte*)(rightFirst)), mid, ((sbyte*)(targetFirst)));
+                        *(int*)(((nint)target) + 8) = ((int)(CopyCharsToStorage(target, mid, ((sbyte*)(*(int*)(((nint)_Right) + 8))), 
                                 ((sbyte*)(*(int*)(((nint)target) + 8))))));
                     }
                     else {
@@ -337,7 +337,7 @@ internal partial class Module1 {
                             delete(((void*)(targetFirst)));
                         }
                         if (ReserveCharVector(target, GetCharCapacity(_Right))) {
-                            *(int*)(((nint)target) + 8) = ((int)(dke(target, ((sbyte*)(*(int*)(((nint)_Right) + 4))), 
+                            *(int*)(((nint)target) + 8) = ((int)(CopyCharsToStorage(target, ((sbyte*)(*(int*)(((nint)_Right) + 4))), 
                                     ((sbyte*)(*(int*)(((nint)_Right) + 8))), ((sbyte*)(*(int*)(((nint)target) + 4))))));
                         }
                     }
@@ -778,7 +778,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe BasicString* AssignString(BasicString* str, BasicString* _Right) {
-        return dcq(str, _Right, 0u, uint.MaxValue);
+        return AssignStringRange(str, _Right, 0u, uint.MaxValue);
     }
 
     internal static unsafe BasicString* AssignCString(BasicString* str, sbyte* _Ptr) {
@@ -790,7 +790,7 @@ internal partial class Module1 {
             } while (*((sbyte*)(end)) != 0);
         }
         uint length = ((uint)(((int)((((byte*)(end)) - ((byte*)(_Ptr)))))));
-        return dcq(str, _Ptr, length);
+        return AssignStringRange(str, _Ptr, length);
     }
 
     internal static unsafe void SetIosStateChecked(BasicIos* ios, int _State, 
@@ -802,7 +802,7 @@ internal partial class Module1 {
         else {
             newState = _State;
         }
-        cyf(((std.ios_base*)(ios)), newState, _Reraise);
+        SetIosBaseState(((std.ios_base*)(ios)), newState, _Reraise);
     }
 
     internal static unsafe sbyte GetIosFillChar(BasicIos* ios) {
@@ -810,7 +810,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void LockLocaleMutex(IosLocale* locale) {
-        bns(((std._Mutex*)((((byte*)(locale)) + 4))));
+        LockMutex(((std._Mutex*)((((byte*)(locale)) + 4))));
     }
 
     internal static unsafe uint GetCharCapacityLeft(CharVector* vector) {
@@ -871,9 +871,9 @@ internal partial class Module1 {
             return false;
         }
         if (uint.MaxValue < _Capacity) {
-            dgc();
+            ThrowCharVectorLengthError();
         }
-        sbyte* buffer = byz(((AssignableValueA*)(vector)), _Capacity);
+        sbyte* buffer = AllocateChars(((AssignableValueA*)(vector)), _Capacity);
         *(int*)(((nint)vector) + 4) = ((int)(buffer));
         *(int*)(((nint)vector) + 8) = ((int)(buffer));
         *(int*)(((nint)vector) + 12) = ((int)(((nint)buffer) + ((int)(_Capacity))));
@@ -944,9 +944,9 @@ internal partial class Module1 {
         // 1073741823 is the largest count whose size in bytes, count times 4, still fits in 32
         // bits.
         if (1073741823u < _Capacity) {
-            dge();
+            ThrowGunObjectVectorLengthError();
         }
-        GunObject** buffer = dgg(((GunAllocator*)(vector)), _Capacity);
+        GunObject** buffer = AllocateGunObjectPtr(((GunAllocator*)(vector)), _Capacity);
         *(int*)(((nint)vector) + 4) = ((int)(buffer));
         *(int*)(((nint)vector) + 8) = ((int)(buffer));
         *(int*)(((nint)vector) + 12) = ((int)((((int)(_Capacity)) * 4) + ((nint)buffer)));
@@ -1013,9 +1013,9 @@ internal partial class Module1 {
             return false;
         }
         if (1073741823u < _Capacity) {
-            dgj();
+            ThrowPersonVectorLengthError();
         }
-        Person** buffer = dgl(((PersonAllocator*)(vector)), _Capacity);
+        Person** buffer = AllocatePersonPtr(((PersonAllocator*)(vector)), _Capacity);
         *(int*)(((nint)vector) + 4) = ((int)(buffer));
         *(int*)(((nint)vector) + 8) = ((int)(buffer));
         *(int*)(((nint)vector) + 12) = ((int)((((int)(_Capacity)) * 4) + ((nint)buffer)));

@@ -72,17 +72,17 @@ internal partial class Module1
 		return (Vector2D**)Module1.@new(_Count * 4U);
 	}
 
-	internal static unsafe GunObject** dgg(GunAllocator* allocator, uint _Count)
+	internal static unsafe GunObject** AllocateGunObjectPtr(GunAllocator* allocator, uint _Count)
 	{
 		return (GunObject**)Module1.@new(_Count * 4U);
 	}
 
-	internal static unsafe Person** dgl(PersonAllocator* allocator, uint _Count)
+	internal static unsafe Person** AllocatePersonPtr(PersonAllocator* allocator, uint _Count)
 	{
 		return (Person**)Module1.@new(_Count * 4U);
 	}
 
-	internal static unsafe sbyte* byz(AssignableValueA* allocator, uint _Count)
+	internal static unsafe sbyte* AllocateChars(AssignableValueA* allocator, uint _Count)
 	{
 		return (sbyte*)Module1.@new(_Count);
 	}
@@ -141,17 +141,17 @@ internal partial class Module1
 		throw new ArgumentOutOfRangeException("_Count", "vector<Vector2D*> too long");
 	}
 
-	internal static void dgc()
+	internal static void ThrowCharVectorLengthError()
 	{
 		throw new ArgumentOutOfRangeException("_Count", "vector<char> too long");
 	}
 
-	internal static void dge()
+	internal static void ThrowGunObjectVectorLengthError()
 	{
 		throw new ArgumentOutOfRangeException("_Count", "vector<GunObject*> too long");
 	}
 
-	internal static void dgj()
+	internal static void ThrowPersonVectorLengthError()
 	{
 		throw new ArgumentOutOfRangeException("_Count", "vector<Person*> too long");
 	}
@@ -326,7 +326,7 @@ internal partial class Module1
 	/// <summary>
 	/// assign(_Right, _Roff, _Count): at most _Count characters of _Right from _Roff on.
 	/// </summary>
-	internal static unsafe BasicString* dcq(BasicString* str, BasicString* _Right, uint _Roff, uint _Count)
+	internal static unsafe BasicString* AssignStringRange(BasicString* str, BasicString* _Right, uint _Roff, uint _Count)
 	{
 		uint size = *(uint*)((byte*)_Right + 20);
 		if (_Roff > size)
@@ -334,13 +334,13 @@ internal partial class Module1
 			throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
 		}
 		sbyte* data = *(uint*)((byte*)_Right + 24) >= 16U ? *(sbyte**)((byte*)_Right + 4) : (sbyte*)((byte*)_Right + 4);
-		return Module1.dcq(str, data + _Roff, Math.Min(_Count, size - _Roff));
+		return Module1.AssignStringRange(str, data + _Roff, Math.Min(_Count, size - _Roff));
 	}
 
 	/// <summary>
 	/// assign(_Ptr, _Count): the characters are moved, so a range inside the string itself is safe.
 	/// </summary>
-	internal static unsafe BasicString* dcq(BasicString* str, sbyte* _Ptr, uint _Count)
+	internal static unsafe BasicString* AssignStringRange(BasicString* str, sbyte* _Ptr, uint _Count)
 	{
 		Module1.memmove(Module1.GetStringBuffer(str, _Count), _Ptr, _Count);
 		return str;
@@ -349,7 +349,7 @@ internal partial class Module1
 	/// <summary>
 	/// assign(_Count, _Ch): _Count copies of one character.
 	/// </summary>
-	internal static unsafe BasicString* dcq(BasicString* str, uint _Count, sbyte _Ch)
+	internal static unsafe BasicString* AssignStringRange(BasicString* str, uint _Count, sbyte _Ch)
 	{
 		sbyte* data = Module1.GetStringBuffer(str, _Count);
 		for (uint i = 0U; i < _Count; i++)
@@ -359,7 +359,7 @@ internal partial class Module1
 		return str;
 	}
 
-	internal static unsafe void dda(CharVector* vector)
+	internal static unsafe void ClearCharVector(CharVector* vector)
 	{
 		*(int*)((byte*)vector + 8) = *(int*)((byte*)vector + 4);
 	}
@@ -367,7 +367,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies [_First, _Last) to _Dest and returns the end of the copy.
 	/// </summary>
-	internal static unsafe sbyte* dkd(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+	internal static unsafe sbyte* CopyChars(sbyte* _First, sbyte* _Last, sbyte* _Dest)
 	{
 		uint count = (uint)(_Last - _First);
 		if (count > 0U)
@@ -380,15 +380,15 @@ internal partial class Module1
 	/// <summary>
 	/// Copies [_First, _Last) into the unused storage of the vector that starts at _Ptr.
 	/// </summary>
-	internal static unsafe sbyte* dke(CharVector* vector, sbyte* _First, sbyte* _Last, sbyte* _Ptr)
+	internal static unsafe sbyte* CopyCharsToStorage(CharVector* vector, sbyte* _First, sbyte* _Last, sbyte* _Ptr)
 	{
-		return Module1.dkd(_First, _Last, _Ptr);
+		return Module1.CopyChars(_First, _Last, _Ptr);
 	}
 
 	/// <summary>
 	/// Stores the stream state at +8.
 	/// </summary>
-	internal static unsafe void cyf(std.ios_base* ios, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	internal static unsafe void SetIosBaseState(std.ios_base* ios, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
 	{
 		*(int*)((byte*)ios + 8) = _State;
 	}
@@ -396,18 +396,18 @@ internal partial class Module1
 	/// <summary>
 	/// cout &lt;&lt; value: writes the number to standard output and returns the stream.
 	/// </summary>
-	internal static unsafe std.cx* dae(std.cx* stream, int value)
+	internal static unsafe std.cx* WriteInt(std.cx* stream, int value)
 	{
 		Console.Out.Write(value);
 		return stream;
 	}
 
-	internal static void faw(int lockKind)
+	internal static void EnterLockit(int lockKind)
 	{
 		System.Threading.Monitor.Enter(typeof(std.locale));
 	}
 
-	internal static void fax(int lockKind)
+	internal static void LeaveLockit(int lockKind)
 	{
 		System.Threading.Monitor.Exit(typeof(std.locale));
 	}
@@ -415,7 +415,7 @@ internal partial class Module1
 	/// <summary>
 	/// Drops one reference at +4; the facet is freed with the last one.
 	/// </summary>
-	internal static unsafe void fbl(std.locale.facet* facet)
+	internal static unsafe void DecrefFacet(std.locale.facet* facet)
 	{
 		if (facet != null && --*(int*)((byte*)facet + 4) == 0)
 		{
@@ -426,7 +426,7 @@ internal partial class Module1
 	/// <summary>
 	/// The mutex holds its critical section's address at +0.
 	/// </summary>
-	internal static unsafe void bns(std._Mutex* mutex)
+	internal static unsafe void LockMutex(std._Mutex* mutex)
 	{
 		Module1.EnterCriticalSection(*(_RTL_CRITICAL_SECTION**)mutex);
 	}

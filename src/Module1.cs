@@ -883,7 +883,7 @@ internal partial class Module1
 	internal static a.w arm;
 
 	[FixedAddressValueType]
-	internal unsafe static int* arn;
+	internal unsafe static int* LocaleIdCounter;
 
 	[FixedAddressValueType]
 	internal unsafe static std.cx* arp;
@@ -1046,7 +1046,7 @@ internal partial class Module1
 	internal static a.ft ayv;
 
 	[FixedAddressValueType]
-	internal unsafe static GameServer* ayw;
+	internal unsafe static GameServer* ServerInstance;
 
 	[FixedAddressValueType]
 	internal static bool ayx;

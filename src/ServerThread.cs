@@ -7,7 +7,7 @@ public class ServerThread{
 	GameServer* s=(GameServer*)Module1.@new((uint)sizeof(GameServer));
 	bool constructed=false;
 	try{
-	   Module1.ayw=(s!=null)?Module1.cqe(s):null;
+	   Module1.ServerInstance=(s!=null)?Module1.ConstructGameServer(s):null;
 	   constructed=true;
 	}
 	finally{
@@ -19,7 +19,7 @@ public class ServerThread{
 	   while(true){
 		float f=Module1.clock()-c;
 		c+=f;
-		Module1.cqi(Module1.ayw,f);
+		Module1.UpdateGameServer(Module1.ServerInstance,f);
 		float d=Module1.clock();
 		// Sleeps the rest of the 1/60 frame budget; ticks that overrun it skip sleeping.
 		double ms=16.6666603088379-(d-c);

@@ -25,7 +25,7 @@ internal unsafe class TestServer
 		File.WriteAllText(Path.Combine(folder, "data", "map.txt"), map);
 		Directory.SetCurrentDirectory(folder);
 		Module1.PlayerNames = Names.Items;
-		Server = Module1.cqe((GameServer*)Module1.@new((uint)sizeof(GameServer)));
+		Server = Module1.ConstructGameServer((GameServer*)Module1.@new((uint)sizeof(GameServer)));
 	}
 
 	internal UdpClient Client()
@@ -67,7 +67,7 @@ internal unsafe class TestServer
 		System.Threading.Thread.Sleep(20);
 		for (int i = 0; i < ticks; i++)
 		{
-			Module1.cqi(Server, dt);
+			Module1.UpdateGameServer(Server, dt);
 		}
 	}
 
