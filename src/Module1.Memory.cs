@@ -396,7 +396,7 @@ internal partial class Module1
 	/// <summary>
 	/// cout &lt;&lt; value: writes the number to standard output and returns the stream.
 	/// </summary>
-	internal static unsafe std.cx* WriteInt(std.cx* stream, int value)
+	internal static unsafe std.ostream* WriteInt(std.ostream* stream, int value)
 	{
 		Console.Out.Write(value);
 		return stream;

@@ -130,7 +130,7 @@ internal partial class Module1
 	internal static _s__RTTICompleteObjectLocator zr;
 
 	[FixedAddressValueType]
-	internal unsafe static std.cx* zs;
+	internal unsafe static std.ostream* zs;
 
 	[FixedAddressValueType]
 	internal static dk zu;
@@ -346,7 +346,7 @@ internal partial class Module1
 	internal static eb adx;
 
 	[FixedAddressValueType]
-	internal unsafe static std.da* ady;
+	internal unsafe static std.wostream* ady;
 
 	[FixedAddressValueType]
 	internal static dl aea;
@@ -400,7 +400,7 @@ internal partial class Module1
 	internal static dk afe;
 
 	[FixedAddressValueType]
-	internal unsafe static std.cv* afg;
+	internal unsafe static std.wistream* afg;
 
 	[FixedAddressValueType]
 	internal static a.aa afi;
@@ -550,7 +550,7 @@ internal partial class Module1
 	internal static _s__RTTIBaseClassDescriptor2 ain;
 
 	[FixedAddressValueType]
-	internal unsafe static std.cu* aip;
+	internal unsafe static std.istream* aip;
 
 	[FixedAddressValueType]
 	internal static dk air;
@@ -580,7 +580,7 @@ internal partial class Module1
 	internal static _s__RTTIBaseClassDescriptor2 ajd;
 
 	[FixedAddressValueType]
-	internal unsafe static std.cx* aje;
+	internal unsafe static std.ostream* aje;
 
 	[FixedAddressValueType]
 	internal static _s__RTTICompleteObjectLocator ajg;
@@ -886,7 +886,7 @@ internal partial class Module1
 	internal unsafe static int* LocaleIdCounter;
 
 	[FixedAddressValueType]
-	internal unsafe static std.cx* arp;
+	internal unsafe static std.ostream* arp;
 
 	[FixedAddressValueType]
 	internal static _s__RTTIBaseClassDescriptor2 art;
@@ -913,7 +913,7 @@ internal partial class Module1
 	internal static _s__RTTIClassHierarchyDescriptor asn;
 
 	[FixedAddressValueType]
-	internal unsafe static std.da* asp;
+	internal unsafe static std.wostream* asp;
 
 	[FixedAddressValueType]
 	internal static a.aa ass;
@@ -934,7 +934,7 @@ internal partial class Module1
 	internal static dk ate;
 
 	[FixedAddressValueType]
-	internal unsafe static std.da* auj;
+	internal unsafe static std.wostream* auj;
 
 	[FixedAddressValueType]
 	internal static a.w avg;
@@ -1583,11 +1583,11 @@ internal partial class Module1
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Cin_func@std@@YAAAV?$basic_istream@DU?$char_traits@D@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.cu* CinFunc();
+	unsafe public static extern std.istream* CinFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Wclog_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.da* WclogFunc();
+	unsafe public static extern std.wostream* WclogFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Id_func@?$codecvt@_WDH@std@@SAAAVid@locale@2@XZ")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1610,7 +1610,7 @@ internal partial class Module1
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Wcerr_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.da* WcerrFunc();
+	unsafe public static extern std.wostream* WcerrFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Id_func@?$ctype@G@std@@SAAAVid@locale@2@XZ")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1618,7 +1618,7 @@ internal partial class Module1
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Cout_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.cx* CoutFunc();
+	unsafe public static extern std.ostream* CoutFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Id_func@?$ctype@_W@std@@SAAAVid@locale@2@XZ")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1630,7 +1630,7 @@ internal partial class Module1
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Clog_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.cx* ClogFunc();
+	unsafe public static extern std.ostream* ClogFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Id_func@?$codecvt@GDH@std@@SAAAVid@locale@2@XZ")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1638,11 +1638,11 @@ internal partial class Module1
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Cerr_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.cx* CerrFunc();
+	unsafe public static extern std.ostream* CerrFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Wcin_func@std@@YAAAV?$basic_istream@_WU?$char_traits@_W@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.cv* WcinFunc();
+	unsafe public static extern std.wistream* WcinFunc();
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Id_func@?$ctype@D@std@@SAAAVid@locale@2@XZ")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1650,7 +1650,7 @@ internal partial class Module1
 
 	[DllImport("msvcm80.dll", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_Wcout_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ")]
 	[SuppressUnmanagedCodeSecurity]
-	unsafe public static extern std.da* WcoutFunc();
+	unsafe public static extern std.wostream* WcoutFunc();
 
 	/// <summary>
 	/// Same capacity rule as memcpy_s, but overlapping ranges are allowed.

@@ -7,5 +7,5 @@ namespace std
 	[NativeCppClass]
 	[MiscellaneousBits(64)]
 	[DebugInfoInPDB]
-	internal struct da { }
+	internal struct ostream { }
 }

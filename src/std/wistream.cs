@@ -7,5 +7,5 @@ namespace std
 	[NativeCppClass]
 	[MiscellaneousBits(64)]
 	[DebugInfoInPDB]
-	internal struct cu { }
+	internal struct wistream { }
 }
