@@ -49,7 +49,7 @@ internal partial class Module1
 			Module1.SocketClose((Socket*)Module1.ServerInstance);
 			Module1.FreeGcHandle((GcHandleHolder*)((byte*)Module1.ServerInstance + 148));
 		}
-		Module1.WlanTerm();
+		Module1.WinsockCleanup();
 	}
 
 	/// <summary>

@@ -578,7 +578,7 @@ internal partial class Module1
 		Module1.ReleaseCells(vector);
 	}
 
-	internal static unsafe uint GetGunCount(GunObjectList* list)
+	internal static unsafe uint GetGunCapacity(GunObjectList* list)
 	{
 		uint first = (uint)(*(int*)((byte*)list + 4));
 		int count;
@@ -615,7 +615,7 @@ internal partial class Module1
 		return (GunObject**)((byte*)_Ptr + (int)(_Count * 4U));
 	}
 
-	internal static unsafe uint GetLineCount(CollisionLineVector* vector)
+	internal static unsafe uint GetLineCapacity(CollisionLineVector* vector)
 	{
 		uint first = (uint)(*(int*)((byte*)vector + 4));
 		int count;
@@ -738,7 +738,7 @@ internal partial class Module1
 		return allocator;
 	}
 
-	internal static unsafe uint GetCellCount(CellVector* vector)
+	internal static unsafe uint GetCellCapacity(CellVector* vector)
 	{
 		uint first = (uint)(*(int*)((byte*)vector + 4));
 		int count;

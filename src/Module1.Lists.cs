@@ -92,7 +92,7 @@ internal partial class Module1 {
     }
 
     internal static void ResetInfinityValue() {
-        bfa = double.PositiveInfinity;
+        InfinityValue = double.PositiveInfinity;
     }
 
     internal static float atan2f(float _X, float _Y) {
@@ -102,11 +102,11 @@ internal partial class Module1 {
     }
 
     internal static void CopyInfinityValue() {
-        bfm = bfa;
+        CopiedInfinityValue = InfinityValue;
     }
 
     internal static void ResetDefaultPrecision() {
-        bfn = 32;
+        DefaultPrecision = 32;
     }
 
     internal static unsafe Vector2D* ReferenceVector2D(Vector2D* vector) {

@@ -225,7 +225,7 @@ internal partial class Module1
 	internal static unsafe void PushGunObject(GunObjectList* list, GunObject* gunobject)
 	{
 		uint count = Module1.GetGunObjectCount(list);
-		if (count == Module1.GetGunCount(list))
+		if (count == Module1.GetGunCapacity(list))
 		{
 			GunObject** first = *(GunObject***)((byte*)list + 4);
 			Module1.ReserveGunObjectVector(list, count * 2U + 1U);
@@ -238,7 +238,7 @@ internal partial class Module1
 	internal static unsafe void PushLine(CollisionLineVector* vector, CollisionLine* line)
 	{
 		uint count = Module1.GetCollisionLineCount(vector);
-		if (count == Module1.GetLineCount(vector))
+		if (count == Module1.GetLineCapacity(vector))
 		{
 			CollisionLine** first = *(CollisionLine***)((byte*)vector + 4);
 			Module1.ReserveLines(vector, count * 2U + 1U);

@@ -917,7 +917,7 @@ internal partial class Module1
 		v[1] = y;
 	}
 
-	internal static void SetDefaultCapacity2()
+	internal static void SetDefaultCapacity3()
 	{
 		Module1.DefaultCapacity3 = 32;
 	}
@@ -931,7 +931,7 @@ internal partial class Module1
 	/// Cleanup runs only once. Later calls, or calls made before startup, return 0 without calling
 	/// WSACleanup.
 	/// </summary>
-	internal static int WlanTerm()
+	internal static int WinsockCleanup()
 	{
 		int result;
 		if (!Module1.IsWinsockStarted)

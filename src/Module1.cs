@@ -1067,7 +1067,7 @@ internal partial class Module1
 	internal static _s__RTTIBaseClassDescriptor2 bez;
 
 	[FixedAddressValueType]
-	internal static double bfa;
+	internal static double InfinityValue;
 
 	[FixedAddressValueType]
 	internal static ns bfb;
@@ -1088,10 +1088,10 @@ internal partial class Module1
 	internal static a.nw bfk;
 
 	[FixedAddressValueType]
-	internal static double bfm;
+	internal static double CopiedInfinityValue;
 
 	[FixedAddressValueType]
-	internal static int bfn;
+	internal static int DefaultPrecision;
 
 	[FixedAddressValueType]
 	internal unsafe static sbyte* bfp;
