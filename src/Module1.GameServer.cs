@@ -16,7 +16,8 @@ using std;
 internal partial class Module1
 {
 	/// <summary>
-	/// The window's list of player names, which ConstructGameServer takes into the server's GcHandleHolder.
+	/// The window's list of player names, which ConstructGameServer takes into the server's
+	/// GcHandleHolder.
 	/// </summary>
 	internal static ListBox.ObjectCollection PlayerNames;
 
