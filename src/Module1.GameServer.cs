@@ -67,7 +67,7 @@ internal partial class Module1
 	internal static unsafe float NextNumber(byte* blanks)
 	{
 		sbyte* token = Module1.strtok(null, (sbyte*)blanks);
-		return token == null ? 0f : (float)Module1.atoi(token);
+		return token == null ? 0f : Module1.atoi(token);
 	}
 
 	/// <summary>

@@ -18,7 +18,7 @@ internal partial class Module1
 		{
 			// memmove_s copies correctly even when source and destination overlap. The call is
 			// skipped when the range is empty.
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		// Returns the end of the destination range, so the caller can continue from there.
 		return (Bullet**)end;
@@ -33,7 +33,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (unsignedCount > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (sbyte**)end;
 	}
@@ -98,7 +98,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (unsignedCount > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (Person**)end;
 	}
@@ -112,7 +112,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (unsignedCount > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (Bullet**)end;
 	}
@@ -126,7 +126,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (unsignedCount > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (sbyte**)end;
 	}
@@ -372,7 +372,7 @@ internal partial class Module1
 					// Samples step by one cell from the box's top-left corner. The last sample can
 					// land past the right or bottom edge, but GetCellIndex still maps it to a
 					// cell.
-					Module1.AddPersonToCell(grid, person, Module1.GetCellIndex(grid, (float)(cellSize * column) + left, (float)(cellSize * row) + top));
+					Module1.AddPersonToCell(grid, person, Module1.GetCellIndex(grid, cellSize * column + left, cellSize * row + top));
 					row++;
 				}
 				while (row <= rows);
@@ -413,7 +413,7 @@ internal partial class Module1
 				do
 				{
 					int cellSize = *(int*)grid;
-					Module1.AddGunToCell(grid, gunobject, Module1.GetCellIndex(grid, (float)(cellSize * column) + left, (float)(cellSize * row) + top));
+					Module1.AddGunToCell(grid, gunobject, Module1.GetCellIndex(grid, cellSize * column + left, cellSize * row + top));
 					row++;
 				}
 				while (row <= rows);
@@ -504,7 +504,7 @@ internal partial class Module1
 				do
 				{
 					int cellSize = *(int*)grid;
-					Module1.AddLineToCell(grid, line, Module1.GetCellIndex(grid, (float)(cellSize * column) + left, (float)(cellSize * row) + top));
+					Module1.AddLineToCell(grid, line, Module1.GetCellIndex(grid, cellSize * column + left, cellSize * row + top));
 					row++;
 				}
 				while (row <= rows);
@@ -536,8 +536,8 @@ internal partial class Module1
 		}
 		column = Math.Max(column, 0);
 		float row = (float)Math.Floor((double)(y * (*(float*)((byte*)grid + 12))));
-		row = Math.Min(Math.Max(row, 0f), (float)(*(int*)((byte*)grid + 8) - 1));
-		return (int)((double)((float)width * row) + (float)column);
+		row = Math.Min(Math.Max(row, 0f), *(int*)((byte*)grid + 8) - 1);
+		return (int)((double)(width * row) + column);
 	}
 
 	internal static unsafe CollisionLineVector* ResetPointerVector(CollisionLineVector* vector)
@@ -685,7 +685,7 @@ internal partial class Module1
 			CollisionLine** lines = Module1.AllocateLines((std.CollisionLineAllocator*)vector, _Capacity);
 			*(int*)((byte*)vector + 4) = (int)lines;
 			*(int*)((byte*)vector + 8) = (int)lines;
-			*(int*)((byte*)vector + 12) = (int)((int)_Capacity * 4 + (int)lines);
+			*(int*)((byte*)vector + 12) = (int)_Capacity * 4 + (int)lines;
 			result = true;
 		}
 		return result;
@@ -793,7 +793,7 @@ internal partial class Module1
 			Cell* cells = Module1.AllocateCells((std.CellAllocator*)vector, _Capacity);
 			*(int*)((byte*)vector + 4) = (int)cells;
 			*(int*)((byte*)vector + 8) = (int)cells;
-			*(int*)((byte*)vector + 12) = (int)((int)_Capacity * 64 + (int)cells);
+			*(int*)((byte*)vector + 12) = (int)_Capacity * 64 + (int)cells;
 			result = true;
 		}
 		return result;
@@ -856,7 +856,7 @@ internal partial class Module1
 
 	internal static unsafe void FreeLineBlock(std.CollisionLineAllocator* allocator, CollisionLine** _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe std.CellIterator* GetCellEnd(CellVector* vector, std.CellIterator* iterator)
@@ -895,7 +895,7 @@ internal partial class Module1
 
 	internal static unsafe void FreeCellBlock(std.CellAllocator* allocator, Cell* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe int GetRangeDistance(GunObjectIterator* iterator, std.GunObjectConstIterator* _Right)
@@ -1286,7 +1286,7 @@ internal partial class Module1
 		bool any = signedCount > 0;
 		if (any)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (CollisionLine**)end;
 	}
@@ -1318,7 +1318,7 @@ internal partial class Module1
 		bool any = unsignedCount > 0U;
 		if (any)
 		{
-			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Ptr, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (GunObject**)end;
 	}
@@ -1352,7 +1352,7 @@ internal partial class Module1
 		bool any = signedCount > 0;
 		if (any)
 		{
-			memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(start, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (GunObject**)start;
 	}
@@ -1371,7 +1371,7 @@ internal partial class Module1
 		bool any = unsignedCount > 0U;
 		if (any)
 		{
-			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Ptr, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (CollisionLine**)end;
 	}

@@ -110,7 +110,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe Vector2D* ReferenceVector2D(Vector2D* vector) {
-        return ((Vector2D*)(vector));
+        return vector;
     }
 
     internal static unsafe Vector2D* ScaleVector2D(Vector2D* vector, float scalar) {
@@ -178,9 +178,9 @@ internal partial class Module1 {
         // The object's own memory is freed only when bit 0 of flags is set. Either way the pointer
         // is returned.
         if ((flags & 1u) != 0u) {
-            delete(((void*)(gun)));
+            delete(gun);
         }
-        return ((void*)(gun));
+        return gun;
     }
 
     internal static unsafe void* DestroyPerson(Person* person, uint flags) {
@@ -200,9 +200,9 @@ internal partial class Module1 {
         // Bit 0 of flags decides whether the object's own memory is freed as well. Without that
         // bit, only the owned members are released.
         if ((flags & 1u) != 0u) {
-            delete(((void*)(person)));
+            delete(person);
         }
-        return ((void*)(person));
+        return person;
     }
 
     internal static unsafe BasicString* InitBasicString(BasicString* str) {
@@ -221,10 +221,10 @@ internal partial class Module1 {
         end = _Ptr;
         // This finds the terminating zero to get the length. For example, "abc" gives 3, and an
         // empty string gives 0 without entering the loop.
-        if (*((sbyte*)(_Ptr)) != 0) {
+        if (*_Ptr != 0) {
             do {
                 end = ((sbyte*)(((nint)end) + 1));
-            } while (*((sbyte*)(end)) != 0);
+            } while (*end != 0);
         }
         uint length = ((uint)(((int)((((byte*)(end)) - ((byte*)(_Ptr)))))));
         return AssignStringRange(str, _Ptr, length);
@@ -272,7 +272,7 @@ internal partial class Module1 {
     /// and 12. Assigning a vector to itself does nothing.
     /// </summary>
     internal static unsafe CharVector* AssignCharVector(CharVector* target, CharVector* _Right) {
-        if (((CharVector*)(target)) != ((CharVector*)(_Right))) {
+        if (target != _Right) {
             uint rightFirst = ((uint)(*(int*)(((nint)_Right) + 4)));
             int rightLast = 0;
             int size = 0;
@@ -784,10 +784,10 @@ internal partial class Module1 {
     internal static unsafe BasicString* AssignCString(BasicString* str, sbyte* _Ptr) {
         sbyte* end;
         end = _Ptr;
-        if (*((sbyte*)(_Ptr)) != 0) {
+        if (*_Ptr != 0) {
             do {
                 end = ((sbyte*)(((nint)end) + 1));
-            } while (*((sbyte*)(end)) != 0);
+            } while (*end != 0);
         }
         uint length = ((uint)(((int)((((byte*)(end)) - ((byte*)(_Ptr)))))));
         return AssignStringRange(str, _Ptr, length);
@@ -855,7 +855,7 @@ internal partial class Module1 {
             count = 0;
         }
         else {
-            count = ((int)((((int)((*((int*)((((byte*)(vector)) + 8))))) - ((int)(first))))));
+            count = *(int*)((byte*)vector + 8) - (int)first;
         }
         return ((uint)(count));
     }

@@ -217,7 +217,7 @@ internal partial class Module1
 			Person** first = *(Person***)((byte*)vector + 4);
 			Module1.ReservePersonVector(vector, count * 2U + 1U);
 			*(Person***)((byte*)vector + 8) = Module1.CopyPersonPointers(first, first + count, *(Person***)((byte*)vector + 4), (PersonAllocator*)vector, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
-			Module1.delete((void*)first);
+			Module1.delete(first);
 		}
 		*(Person***)((byte*)vector + 8) = Module1.FillPersonPointers(vector, *(Person***)((byte*)vector + 8), 1U, &person);
 	}
@@ -230,7 +230,7 @@ internal partial class Module1
 			GunObject** first = *(GunObject***)((byte*)list + 4);
 			Module1.ReserveGunObjectVector(list, count * 2U + 1U);
 			*(GunObject***)((byte*)list + 8) = Module1.MoveGunPointers(list, first, first + count, *(GunObject***)((byte*)list + 4));
-			Module1.delete((void*)first);
+			Module1.delete(first);
 		}
 		*(GunObject***)((byte*)list + 8) = Module1.FillGunPointers(list, *(GunObject***)((byte*)list + 8), 1U, &gunobject);
 	}
@@ -243,7 +243,7 @@ internal partial class Module1
 			CollisionLine** first = *(CollisionLine***)((byte*)vector + 4);
 			Module1.ReserveLines(vector, count * 2U + 1U);
 			*(CollisionLine***)((byte*)vector + 8) = Module1.MoveLinePointers(vector, first, first + count, *(CollisionLine***)((byte*)vector + 4));
-			Module1.delete((void*)first);
+			Module1.delete(first);
 		}
 		*(CollisionLine***)((byte*)vector + 8) = Module1.FillLinePointers(vector, *(CollisionLine***)((byte*)vector + 8), 1U, &line);
 	}
@@ -256,7 +256,7 @@ internal partial class Module1
 			Connection** first = *(Connection***)((byte*)list + 4);
 			Module1.AllocateConnectionStorage(list, count * 2U + 1U);
 			*(Connection***)((byte*)list + 8) = Module1.MoveConnectionsAllocated(list, first, first + count, *(Connection***)((byte*)list + 4));
-			Module1.delete((void*)first);
+			Module1.delete(first);
 		}
 		*(Connection***)((byte*)list + 8) = Module1.FillConnections(list, *(Connection***)((byte*)list + 8), 1U, &connection);
 	}
@@ -274,7 +274,7 @@ internal partial class Module1
 			*(Bullet***)((byte*)list + 8) = Module1.CopyBulletPointers(first, first + count, storage, (std.BulletAllocator*)list);
 			*(Bullet***)((byte*)list + 4) = storage;
 			*(Bullet***)((byte*)list + 12) = storage + (count * 2U + 1U);
-			Module1.delete((void*)first);
+			Module1.delete(first);
 		}
 		Module1.FillBulletPointers(*(Bullet***)((byte*)list + 8), 1U, &bullet, default(std._Range_checked_iterator_tag));
 		*(int*)((byte*)list + 8) += 4;
@@ -419,7 +419,7 @@ internal partial class Module1
 	{
 		if (facet != null && --*(int*)((byte*)facet + 4) == 0)
 		{
-			Module1.delete((void*)facet);
+			Module1.delete(facet);
 		}
 	}
 

@@ -275,7 +275,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocatePackets(std.PacketListStorage* self, Packet* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe uint FloatStorageMaxSize(std.PacketBuffer* self)
@@ -289,7 +289,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateFloats(std.FloatAllocator* self, float* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe uint ConnectionStorageMaxSize(std.ConnectionList* self)
@@ -299,7 +299,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateConnections(std.ConnectionAllocator* self, Connection** _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	/// <summary>
@@ -954,7 +954,7 @@ internal partial class Module1
 	internal static unsafe int SocketFree(Socket* socket)
 	{
 		Module1.closesocket((uint)(*(int*)socket));
-		Module1.delete((void*)socket);
+		Module1.delete(socket);
 		return 0;
 	}
 

@@ -496,7 +496,7 @@ internal partial class Module1
         int* storage = AllocateInt((std.IntAllocator*)vector, _Capacity);
         *((int*)vector + 4L / sizeof(int)) = (int)storage;
         *((int*)vector + 8L / sizeof(int)) = (int)storage;
-        *((int*)vector + 12L / sizeof(int)) = (int)((int)_Capacity * 4 + (int)storage);
+        *((int*)vector + 12L / sizeof(int)) = (int)_Capacity * 4 + (int)storage;
         return true;
     }
 
@@ -528,7 +528,7 @@ internal partial class Module1
                 {
                     *target = *_Val;
                     remaining = remaining - 1u;
-                    target = (int*)target + 4L / sizeof(int);
+                    target = target + 4L / sizeof(int);
                 }
                 while (remaining > 0u);
             }
@@ -614,7 +614,7 @@ internal partial class Module1
         CollisionLine* storage = AllocateLine((std.LineAllocator*)vector, _Capacity);
         *((int*)vector + 4L / sizeof(int)) = (int)storage;
         *((int*)vector + 8L / sizeof(int)) = (int)storage;
-        *((int*)vector + 12L / sizeof(int)) = (int)((int)_Capacity * 20 + (int)storage);
+        *((int*)vector + 12L / sizeof(int)) = (int)_Capacity * 20 + (int)storage;
         return true;
     }
 
@@ -709,7 +709,7 @@ internal partial class Module1
         CollisionPoint* storage = AllocatePoint((std.PointAllocator*)vector, _Capacity);
         *((int*)vector + 4L / sizeof(int)) = (int)storage;
         *((int*)vector + 8L / sizeof(int)) = (int)storage;
-        *((int*)vector + 12L / sizeof(int)) = (int)((int)_Capacity * 12 + (int)storage);
+        *((int*)vector + 12L / sizeof(int)) = (int)_Capacity * 12 + (int)storage;
         return true;
     }
 
@@ -803,7 +803,7 @@ internal partial class Module1
         Vector2D** storage = AllocateVector2DPtr((std.Vector2DPtrAllocator*)vector, _Capacity);
         *((int*)vector + 4L / sizeof(int)) = (int)storage;
         *((int*)vector + 8L / sizeof(int)) = (int)storage;
-        *((int*)vector + 12L / sizeof(int)) = (int)((int)_Capacity * 4 + (int)storage);
+        *((int*)vector + 12L / sizeof(int)) = (int)_Capacity * 4 + (int)storage;
         return true;
     }
 
@@ -920,7 +920,7 @@ internal partial class Module1
         BuyZone* storage = AllocateBuyZone((std.BuyZoneAllocator*)vector, _Capacity);
         *((int*)vector + 4L / sizeof(int)) = (int)storage;
         *((int*)vector + 8L / sizeof(int)) = (int)storage;
-        *((int*)vector + 12L / sizeof(int)) = (int)((int)_Capacity * 16 + (int)storage);
+        *((int*)vector + 12L / sizeof(int)) = (int)_Capacity * 16 + (int)storage;
         return true;
     }
 
@@ -969,7 +969,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void DeallocateInt(std.IntAllocator* allocator, int* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static uint GetLineVectorMaxSize(std.LineVector* vector)
@@ -983,7 +983,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateLine(std.LineAllocator* allocator, CollisionLine* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static uint GetPointVectorMaxSize(std.PointVector* vector)
@@ -997,7 +997,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocatePoint(std.PointAllocator* allocator, CollisionPoint* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static uint GetVector2DPtrVectorMaxSize(std.Vector2DPointerVector* vector)
@@ -1011,7 +1011,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateVector2DPtr(std.Vector2DPtrAllocator* allocator, Vector2D** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static uint GetBuyZoneVectorMaxSize(std.BuyZoneVector* vector)
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateBuyZone(std.BuyZoneAllocator* allocator, BuyZone* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>

@@ -858,9 +858,9 @@ internal partial class Module1
   {
     if ((flags & 1u) != 0u)
     {
-      delete((void*)line);
+      delete(line);
     }
-    return (void*)line;
+    return line;
   }
 
   internal unsafe static std.random_access_iterator_tag* SelectIntIteratorTagSimple ( std.random_access_iterator_tag* tag,int** iterator )
@@ -1044,9 +1044,9 @@ internal partial class Module1
     DestructConnection(connection);
     if ((flags & 1u) != 0u)
     {
-      delete((void*)connection);
+      delete(connection);
     }
-    return (void*)connection;
+    return connection;
   }
 
   /// <summary>
