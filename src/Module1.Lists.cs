@@ -321,10 +321,10 @@ internal partial class Module1 {
                     // allocated capacity (end minus first). The part that overlaps the current
                     // contents is copied, and the rest is appended by CopyCharsToStorage.
                     if (((uint)(size)) <= ((uint)(capacity))) {
-                        // GetCharCapacity returns last minus first, i.e. the target's current
+                        // GetCharCount returns last minus first, i.e. the target's current
                         // length, so mid marks the source byte that lines up with the target's
                         // current end.
-                        sbyte* mid = ((sbyte*)(GetCharCapacity(target) + rightFirst));
+                        sbyte* mid = ((sbyte*)(GetCharCount(target) + rightFirst));
                         CopyChars(((sbyte*)(rightFirst)), mid, ((sbyte*)(targetFirst)));
                         *(int*)(((nint)target) + 8) = ((int)(CopyCharsToStorage(target, mid, ((sbyte*)(*(int*)(((nint)_Right) + 8))), 
                                 ((sbyte*)(*(int*)(((nint)target) + 8))))));
@@ -336,7 +336,7 @@ internal partial class Module1 {
                         if (targetFirst != 0u) {
                             delete(((void*)(targetFirst)));
                         }
-                        if (ReserveCharVector(target, GetCharCapacity(_Right))) {
+                        if (ReserveCharVector(target, GetCharCount(_Right))) {
                             *(int*)(((nint)target) + 8) = ((int)(CopyCharsToStorage(target, ((sbyte*)(*(int*)(((nint)_Right) + 4))), 
                                     ((sbyte*)(*(int*)(((nint)_Right) + 8))), ((sbyte*)(*(int*)(((nint)target) + 4))))));
                         }
@@ -813,7 +813,7 @@ internal partial class Module1 {
         LockMutex(((std._Mutex*)((((byte*)(locale)) + 4))));
     }
 
-    internal static unsafe uint GetCharCapacityLeft(CharVector* vector) {
+    internal static unsafe uint GetCharCapacity(CharVector* vector) {
         uint first = ((uint)(*(int*)(((nint)vector) + 4)));
         int count;
         if (first == 0u) {
@@ -848,7 +848,7 @@ internal partial class Module1 {
         return iterator;
     }
 
-    internal static unsafe uint GetCharCapacity(CharVector* vector) {
+    internal static unsafe uint GetCharCount(CharVector* vector) {
         uint first = ((uint)(*(int*)(((nint)vector) + 4)));
         int count;
         if (first == 0u) {
